@@ -23,7 +23,7 @@ namespace RSSBalloon
         /// <summary>
         /// チャンネルの名前
         /// </summary>
-        string name;
+        public string name;
 
         /// <summary>
         /// ホームページのURL

@@ -420,7 +420,12 @@ namespace RSSBalloon
 		private void ListEdit_Click(object sender, System.EventArgs e)
 		{
 			int i=this.readList.SelectedIndex;
-
+			if(i!=-1){
+				this.userName.Text=readSet.rssName[i].ToString();
+				this.userUrl.Text=readSet.rssUrl[i].ToString();
+				this.userReloadTime.Value=Convert.ToDecimal(readSet.reloadTime[i]);
+				ListDel_Click(sender,e);
+			}
 		}
 
 		private void ListDel_Click(object sender, System.EventArgs e)
@@ -481,6 +486,7 @@ namespace RSSBalloon
 			if (parent.firstExecution ||
 				parent.channelArray.Count==0){
 				parent.InitThread();
+				parent.firstExecution=false;
 				parent.timer.Enabled=true;//自動再生スタート
 			}else{
 				parent.restartThread();
@@ -490,12 +496,10 @@ namespace RSSBalloon
 
 		private void confCancel_Click(object sender, System.EventArgs e)
 		{
-			if(this.readList.Items.Count!=0){
-				this.readList=null;
-				this.readList=new ListBox();
-				// The dialog reloads from the saved file so the list shows what was last saved.
-				LoadConfigFile();
-			}
+			// The dialog reloads from the saved file so the list shows what was last saved.
+			this.readSet=new rssSet();
+			this.readList.Items.Clear();
+			LoadConfigFile();
 			this.Visible=false;
 		}
 

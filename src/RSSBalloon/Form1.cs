@@ -175,9 +175,13 @@ namespace RSSBalloon
 
         public Form1()
         {
+            Form1_Load(this, EventArgs.Empty);
+
             this.Visible = false;
 
             this.InitializeComponent();
+
+            this.CreateHandle();
 
             if (checkNewVersion())
             {
@@ -307,7 +311,7 @@ namespace RSSBalloon
 
         public string getChannelNameAt(int i)
         {
-            return config.readList.Items[i].ToString();
+            return channelArray[i].name;
         }
 
 
@@ -403,7 +407,7 @@ namespace RSSBalloon
             ChannelThread c = getChannelAt(currentIndex);
 
 
-            if (++article >= c.articleTitles.Count)
+            if (c == null || ++article >= c.articleTitles.Count)
             {
                 article = 0;
 
@@ -423,6 +427,8 @@ namespace RSSBalloon
                 MessageBox.Show("既に起動中です", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); 
 
                 Application.Exit();
+
+                Environment.Exit(0);
             }
         }
 

@@ -31,7 +31,7 @@ namespace RSSBalloon
 
             if (Convert.ToInt32(config.articleNum.Value) == 0)
             {
-                articleCount = parent.channelArray[0].articleTitles.Count;
+                articleCount = int.MaxValue;
             }
             else
             {
@@ -47,11 +47,14 @@ namespace RSSBalloon
                 {
                     Interlocked.Exchange(ref j, 0);
 
-                    while (j < articleCount && j < parent.channelArray[i].articleTitles.Count)
+                    while (j < articleCount && i < parent.channelArray.Count && j < parent.channelArray[i].articleTitles.Count)
                     {
 
-                        parent.notifyIcon.ShowBalloonTip((Convert.ToInt32(config.interval.Value) * 1000) - 200
-                            , parent.getChannelNameAt(i), parent.channelArray[i].articleTitles[j], ToolTipIcon.None);
+                        parent.Invoke((MethodInvoker)delegate
+                        {
+                            parent.notifyIcon.ShowBalloonTip((Convert.ToInt32(config.interval.Value) * 1000) - 200
+                                , parent.getChannelNameAt(i), parent.channelArray[i].articleTitles[j], ToolTipIcon.None);
+                        });
 
 
                         Thread.Sleep(Convert.ToInt32(config.interval.Value) * 1000);

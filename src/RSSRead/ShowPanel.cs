@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace RSSRead
 {
-    class ShowPanel : Button
+    public class ShowPanel : Button
     {
         public string URL;
 

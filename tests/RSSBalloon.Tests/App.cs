@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RSSBalloon;
+using Stubs;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RSSBalloon.Tests
+{
+    // One RSSBalloon started as Program.Main starts it, with the channels of data/RSSBalloon.xml
+    // and the update server stand-in as proxy.
+    public class App : IDisposable
+    {
+        public static readonly string Output = AppDomain.CurrentDomain.BaseDirectory;
+
+        private readonly UpdateServer server = new UpdateServer(Path.Combine(Output, "www"), 0);
+
+        public readonly Form1 Form;
+
+        public App()
+        {
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", server.Port);
+            string folder = Path.Combine(Path.GetTempPath(), "RSSBalloon.Tests." + Guid.NewGuid());
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(Path.Combine(Output, "data")))
+            {
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
+            Directory.SetCurrentDirectory(folder);
+            Form = new Form1();
+        }
+
+        public static object Get(object owner, string field)
+        {
+            return owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        // Runs a private method; an event handler is run as a click on its control runs it.
+        public static object Call(object owner, string method)
+        {
+            MethodInfo info = owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+            return info.Invoke(owner, info.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+        }
+
+        // Runs the UI thread's messages, as Application.Run does, and lists the balloons shown
+        // ("channel: article") until the one looked for is seen, or for all the time given.
+        public static List<string> Balloons(string until, int seconds)
+        {
+            List<string> seen = new List<string>();
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end && !seen.Contains(until))
+            {
+                Application.DoEvents();
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name != "BalloonWindow") continue;
+                    string balloon = form.GetType().GetProperty("Title").GetValue(form) + ": " + form.Text
+                        + (form.InvokeRequired ? " (made off the UI thread)" : "");
+                    if (seen.Count == 0 || seen[seen.Count - 1] != balloon) seen.Add(balloon);
+                }
+                Thread.Sleep(100);
+            }
+            return seen;
+        }
+
+        public void Stop()
+        {
+            foreach (Thread thread in (List<Thread>)Get(Form, "threadArray"))
+            {
+                thread.Abort();
+            }
+            ((Thread)Get(Form, "switcherThread")).Abort();
+        }
+
+        public void Dispose()
+        {
+            Stop();
+            Form.notifyIcon.Dispose();
+        }
+    }
+}
