@@ -93,7 +93,8 @@ namespace RSSBalloon
                 catch(Exception)
                 {
                     MessageBox.Show("feed データを取得できません。", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                    return;
+                    Thread.Sleep(this.reloadTime * 1000 * 60);
+                    continue;
                 }
             
                 //XMLのルート要素
@@ -112,8 +113,8 @@ namespace RSSBalloon
                     //itemの各・子要素を取得
                     XmlNodeList itemChildren = item.ChildNodes;
 
-                    string title = itemChildren[0].FirstChild.Value;
-                    string link = itemChildren[1].FirstChild.Value;
+                    string title = item["title"]?.InnerText ?? "";
+                    string link = item["link"]?.InnerText ?? "";
 
                     try
                     {

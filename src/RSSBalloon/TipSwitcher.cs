@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
@@ -81,7 +82,14 @@ namespace RSSBalloon
             if (Uri.TryCreate(url, UriKind.Absolute, out uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
             {
-                Process.Start(url);
+                try
+                {
+                    Process.Start(url);
+                }
+                catch (Win32Exception)
+                {
+
+                }
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Drawing;
@@ -59,11 +60,21 @@ namespace RSSRead
 
         private void showPanel_Click(Object sender, EventArgs e)
         {
+            Uri uri;
+
             try
             {
-                Process.Start(this.URL);
+                if (Uri.TryCreate(this.URL, UriKind.Absolute, out uri)
+                    && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+                {
+                    Process.Start(this.URL);
+                }
             }
             catch (InvalidOperationException)
+            {
+
+            }
+            catch (Win32Exception)
             {
 
             }

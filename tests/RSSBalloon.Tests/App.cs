@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -26,14 +27,18 @@ namespace RSSBalloon.Tests
         public App()
         {
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", server.Port);
-            string folder = Path.Combine(Path.GetTempPath(), "RSSBalloon.Tests." + Guid.NewGuid());
-            Directory.CreateDirectory(folder);
+            string folder = NewFolder();
             foreach (string file in Directory.GetFiles(Path.Combine(Output, "data")))
             {
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             }
             Directory.SetCurrentDirectory(folder);
             Form = new Form1();
+        }
+
+        private static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "RSSBalloon.Tests." + Guid.NewGuid())).FullName;
         }
 
         public static object Get(object owner, string field)
@@ -67,6 +72,36 @@ namespace RSSBalloon.Tests
                 Thread.Sleep(100);
             }
             return seen;
+        }
+
+        // Clicks a link to a local program, then an http link with no browser for it, then the same
+        // link with one, and gives what was opened. Mono 6.8 runs a link "http://host/path" as the
+        // file "http:/host/path" under the working folder, so a program put there is its browser.
+        public static string[] Opened(Action<string> click)
+        {
+            string folder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(NewFolder());
+            try
+            {
+                click(Program("program"));
+                click("http://one.example/1");
+                Program("http:/one.example/1");
+                click("http://one.example/1");
+                Thread.Sleep(1000);
+                return File.Exists("opened") ? File.ReadAllLines("opened") : new string[0];
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(folder);
+            }
+        }
+
+        private static string Program(string name)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(name)));
+            File.WriteAllText(name, "#!/bin/sh\necho " + name + " >> opened\n");
+            Process.Start("chmod", "+x " + name).WaitForExit();
+            return Path.GetFullPath(name);
         }
 
         public void Stop()

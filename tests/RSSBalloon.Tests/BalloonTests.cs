@@ -1,5 +1,3 @@
-using System.ComponentModel;
-using System.Reflection;
 using Xunit;
 
 namespace RSSBalloon.Tests
@@ -28,21 +26,17 @@ namespace RSSBalloon.Tests
         }
 
         [Fact]
-        public void ClickOpensOnlyHttpArticles()
+        public void ClickOpensOnlyHttpArticlesAndGoesOnWithoutABrowser()
         {
-            foreach (ChannelThread channel in app.Form.channelArray)
+            string[] opened = App.Opened(delegate(string link)
             {
-                for (int i = 0; i < channel.articleURLs.Count; i++) channel.articleURLs[i] = "file:///etc/hosts";
-            }
-            App.Call(app.Form, "notifyIcon_BalloonTipClicked");
-
-            foreach (ChannelThread channel in app.Form.channelArray)
-            {
-                for (int i = 0; i < channel.articleURLs.Count; i++) channel.articleURLs[i] = "http://one.example/1";
-            }
-            // Mono 6.8's Process.Start throws for every URL: that it throws shows the link was opened.
-            var opened = Assert.Throws<TargetInvocationException>(() => App.Call(app.Form, "notifyIcon_BalloonTipClicked"));
-            Assert.IsType<Win32Exception>(opened.InnerException);
+                foreach (ChannelThread channel in app.Form.channelArray)
+                {
+                    for (int i = 0; i < channel.articleURLs.Count; i++) channel.articleURLs[i] = link;
+                }
+                App.Call(app.Form, "notifyIcon_BalloonTipClicked");
+            });
+            Assert.Equal(new[] { "http:/one.example/1" }, opened);
         }
     }
 }

@@ -22,5 +22,16 @@ namespace RSSBalloon.Tests
             Assert.Equal("Given", ((ToolTip)App.Get(given, "toolTip")).GetToolTip(given));
             Assert.Equal("http://two.example/1", given.URL);
         }
+
+        [Fact]
+        public void ClickOpensOnlyWebLinksAndGoesOnWithoutABrowser()
+        {
+            ShowPanel panel = new ShowPanel();
+            Assert.Equal(new[] { "http:/one.example/1" }, App.Opened(delegate(string link)
+            {
+                panel.URL = link;
+                panel.PerformClick();
+            }));
+        }
     }
 }
