@@ -110,9 +110,6 @@ namespace RSSBalloon
                     //item要素
                     XmlNode item = items[i];
                    
-                    //itemの各・子要素を取得
-                    XmlNodeList itemChildren = item.ChildNodes;
-
                     string title = item["title"]?.InnerText ?? "";
                     string link = item["link"]?.InnerText ?? "";
 
