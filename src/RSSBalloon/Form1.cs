@@ -40,11 +40,11 @@ namespace RSSBalloon
 
         private ContextMenuStrip contextMenu;
 
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem configToolStripMenuItem;
 
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
 
         public NotifyIcon notifyIcon;
 
@@ -85,10 +85,10 @@ namespace RSSBalloon
             this.channeltimer = new System.Windows.Forms.Timer(this.components);
             this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.configToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.versionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenu.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -114,20 +114,20 @@ namespace RSSBalloon
             // contextMenu
             // 
             this.contextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.configToolStripMenuItem,
             this.versionToolStripMenuItem,
             this.toolStripSeparator1,
-            this.toolStripMenuItem2});
+            this.exitToolStripMenuItem});
             this.contextMenu.Name = "contextMenu";
             this.contextMenu.ShowImageMargin = false;
             this.contextMenu.Size = new System.Drawing.Size(85, 76);
             // 
-            // toolStripMenuItem1
+            // configToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(84, 22);
-            this.toolStripMenuItem1.Text = "&Config";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.configToolStripMenuItem.Name = "configToolStripMenuItem";
+            this.configToolStripMenuItem.Size = new System.Drawing.Size(84, 22);
+            this.configToolStripMenuItem.Text = "&Config";
+            this.configToolStripMenuItem.Click += new System.EventHandler(this.configToolStripMenuItem_Click);
             // 
             // versionToolStripMenuItem
             // 
@@ -141,12 +141,12 @@ namespace RSSBalloon
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(81, 6);
             // 
-            // toolStripMenuItem2
+            // exitToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(84, 22);
-            this.toolStripMenuItem2.Text = "E&xit";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Size = new System.Drawing.Size(84, 22);
+            this.exitToolStripMenuItem.Text = "E&xit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // Form1
             // 
@@ -432,7 +432,7 @@ namespace RSSBalloon
             }
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void configToolStripMenuItem_Click(object sender, EventArgs e)
         {
             config.Visible = config.Visible ? false : true;
         }
@@ -440,7 +440,7 @@ namespace RSSBalloon
 
 
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

@@ -41,9 +41,9 @@ namespace RSSBalloon.Tests
         [Fact]
         public void TrayMenuConfigShowsAndHidesTheSettings()
         {
-            App.Call(app.Form, "toolStripMenuItem1_Click");
+            App.Call(app.Form, "configToolStripMenuItem_Click");
             Assert.True(Form1.config.Visible);
-            App.Call(app.Form, "toolStripMenuItem1_Click");
+            App.Call(app.Form, "configToolStripMenuItem_Click");
             Assert.False(Form1.config.Visible);
         }
     }
