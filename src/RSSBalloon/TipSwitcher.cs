@@ -11,10 +11,10 @@ namespace RSSBalloon
         Form1 parent;
         Config config;
 
-        private  int i = 0;
-        private  int j = 0;
+        private  int channelIndex = 0;
+        private  int articleIndex = 0;
 
-        private bool Flag = true;
+        private bool threadFlag = true;
 
 
         public TipSwitcher(Form1 form1, Config config)
@@ -40,30 +40,30 @@ namespace RSSBalloon
             }
 
 
-            while (Flag)
+            while (threadFlag)
             {
-                Interlocked.Exchange(ref i, 0);
+                Interlocked.Exchange(ref channelIndex, 0);
 
-                while (i < parent.channelArray.Count)
+                while (channelIndex < parent.channelArray.Count)
                 {
-                    Interlocked.Exchange(ref j, 0);
+                    Interlocked.Exchange(ref articleIndex, 0);
 
-                    while (j < articleCount && i < parent.channelArray.Count && j < parent.channelArray[i].articleTitles.Count)
+                    while (articleIndex < articleCount && channelIndex < parent.channelArray.Count && articleIndex < parent.channelArray[channelIndex].articleTitles.Count)
                     {
 
                         parent.Invoke((MethodInvoker)delegate
                         {
                             parent.notifyIcon.ShowBalloonTip((Convert.ToInt32(config.interval.Value) * 1000) - 200
-                                , parent.getChannelNameAt(i), parent.channelArray[i].articleTitles[j], ToolTipIcon.None);
+                                , parent.getChannelNameAt(channelIndex), parent.channelArray[channelIndex].articleTitles[articleIndex], ToolTipIcon.None);
                         });
 
 
                         Thread.Sleep(Convert.ToInt32(config.interval.Value) * 1000);
 
-                        Interlocked.Increment(ref j);
+                        Interlocked.Increment(ref articleIndex);
                     }
 
-                    Interlocked.Increment(ref i);
+                    Interlocked.Increment(ref channelIndex);
 
                 }
 
@@ -76,7 +76,7 @@ namespace RSSBalloon
 
         public void goCurrentArticle()
         {
-            string url = parent.channelArray[i].articleURLs[j];
+            string url = parent.channelArray[channelIndex].articleURLs[articleIndex];
             Uri uri;
 
             if (Uri.TryCreate(url, UriKind.Absolute, out uri)
@@ -97,7 +97,7 @@ namespace RSSBalloon
 
         public void Terminate()
         {
-            Flag = false;
+            threadFlag = false;
         }
     }
 }
