@@ -121,7 +121,7 @@ namespace RSSBalloon
 					// The same percentage drives both the slider and the number box; both accept 0
 					// to 100, so a stored value outside that range throws and ends up in the catch
 					// that exits the application.
-					int transparcy=int.Parse(((XmlElement)envList[2]).GetAttribute("value").ToString());
+					int transparcy=int.Parse(((XmlElement)envList[2]).GetAttribute("value"));
 					this.trackVolume.Value=transparcy;
 					this.tranceTrack.Value=transparcy;
 					if (tranceparentEnable.Checked==true){
@@ -132,9 +132,9 @@ namespace RSSBalloon
 						parent.setOpacity(100);
 					}
 
-					this.interval.Value=Convert.ToInt32(((XmlElement)envList[3]).GetAttribute("value").ToString());
+					this.interval.Value=Convert.ToInt32(((XmlElement)envList[3]).GetAttribute("value"));
 					// A value of 0 means every article is shown. The control accepts 0 to 200.
-					this.articleNum.Value=Convert.ToDecimal(((XmlElement)envList[4]).GetAttribute("value").ToString());
+					this.articleNum.Value=Convert.ToDecimal(((XmlElement)envList[4]).GetAttribute("value"));
 
 					envList=null;
 
@@ -414,7 +414,7 @@ namespace RSSBalloon
 				preset.rssUrl[i].ToString(),preset.Homepage[i].ToString());
 			// This relies on addData appending to the end of rssName, so the last entry is the one
 			// just added.
-			this.readList.Items.Add((string)readSet.rssName[readSet.rssName.Count-1]);
+			this.readList.Items.Add(readSet.rssName[readSet.rssName.Count-1]);
 		}
 
 		private void ListEdit_Click(object sender, System.EventArgs e)
@@ -457,8 +457,7 @@ namespace RSSBalloon
 				// The reload time is in minutes, from 1 to 1440, stepping by 30.
 				this.readSet.addData(userName.Text,userUrl.Text,
 					(int)userReloadTime.Value);
-				this.readList.Items.Add((string)
-					readSet.rssName[readSet.rssName.Count-1]);
+				this.readList.Items.Add(readSet.rssName[readSet.rssName.Count-1]);
 				
 				this.userName.Text="";
 				this.userUrl.Text="";

@@ -84,7 +84,7 @@ namespace RSSBalloon
                 reloadTime.Add(time);
 
 
-                Homepage.Add("http://" + uri.Authority.ToString());
+                Homepage.Add("http://" + uri.Authority);
                 
             }
             catch (Exception Ex)
