@@ -140,8 +140,8 @@ namespace RSSBalloon
 
 					XmlNodeList chanList=rootElem.GetElementsByTagName("channel");
 					for(int i=0;i<chanList.Count;i++){
-						XmlNode channelList=chanList[i];
-						XmlNodeList elemList=channelList.ChildNodes;
+						XmlNode channel=chanList[i];
+						XmlNodeList elemList=channel.ChildNodes;
 
 						// Channel children are also read by position: name, homepage, url, time,
 						// in the order SaveConfigFile writes them. An empty element has no
